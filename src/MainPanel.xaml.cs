@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using Forms = System.Windows.Forms;
@@ -19,9 +23,26 @@ namespace PS3Splitter
 
         
 
-        private void ScanItem_Click(object sender, RoutedEventArgs e)
+        private async void ScanItem_Click(object sender, RoutedEventArgs e)
         {
-            
+            var dialog = new Forms.FolderBrowserDialog();
+            if (dialog.ShowDialog() != Forms.DialogResult.OK) return;
+            const long fat32Max = 4294967295;
+            var files = Directory.GetFiles(dialog.SelectedPath, "*", SearchOption.AllDirectories)
+                .Where(f => new FileInfo(f).Length > fat32Max).ToArray();
+            TextBox.AppendText($"Found {files.Length} files over 4 GB in {dialog.SelectedPath}\n");
+            SetControlState(false);
+            progressBar1.Maximum = files.Length;
+            progressBar1.Value = 0;
+            var progress = new Progress<int>(p => { progressBar2.Value = p; label2.Content = p + "%"; });
+            foreach (var file in files)
+            {
+                label1.Content = file;
+                int parts = await Task.Run(() => FileSplitter.Split(file, fat32Max, progress));
+                TextBox.AppendText($"{file}: {parts} parts\n");
+                progressBar1.Value++;
+            }
+            SetControlState(true);
         }
 
         private void About_Click(object sender, RoutedEventArgs e)
@@ -31,6 +52,10 @@ namespace PS3Splitter
 
         #region ControlState
 
+        private void SetControlState(bool enabled)
+        {
+            ScanItem.IsEnabled = enabled;
+        }
 
         #endregion
 
