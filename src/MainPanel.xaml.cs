@@ -47,6 +47,7 @@ namespace PS3Splitter
 
         private void About_Click(object sender, RoutedEventArgs e)
         {
+            MessageBox.Show("Splits each file over 4 GB in a folder into .66600, .66601, ... parts that fit on a FAT32 drive.", "About");
         }
 
 
