@@ -37,7 +37,7 @@ namespace PS3Splitter
             var progress = new Progress<int>(p => { progressBar2.Value = p; label2.Content = p + "%"; });
             foreach (var file in files)
             {
-                label1.Content = file;
+                label1.Content = file.Replace("_", "__");
                 int parts = await Task.Run(() => FileSplitter.Split(file, fat32Max, progress));
                 TextBox.AppendText($"{file}: {parts} parts\n");
                 progressBar1.Value++;
