@@ -11,7 +11,7 @@ namespace PS3Splitter
     /// <summary>
     /// MainPanel.xaml 的交互逻辑
     /// </summary>
-    public partial class MainPanel : System.Windows.Controls.UserControl
+    public partial class MainPanel : UserControl
     {
         
         public MainPanel()
